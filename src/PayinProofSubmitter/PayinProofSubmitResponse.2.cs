@@ -5,7 +5,7 @@ namespace SYRENO.ShardController.ProviderAdapter.PayinProofSubmitter;
 /// Does NOT complete a payment.
 /// Final payment state is determined by callbacks.
 /// </summary>
-public sealed record PayinProofSubmitResponse
+public sealed partial record PayinProofSubmitResponse
 {
     /// <summary>
     /// Required, so every response must state a result explicitly.
